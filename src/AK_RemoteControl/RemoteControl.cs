@@ -234,6 +234,7 @@ namespace Calletro.Valleno.DLL.AK_RemoteControl
 			this.chapterList.ForeColor = System.Drawing.Color.GreenYellow;
 			this.chapterList.FullRowSelect = true;
 			this.chapterList.GridLines = true;
+			this.chapterList.HideSelection = false;
 			this.chapterList.Location = new System.Drawing.Point(2, 2);
 			this.chapterList.MultiSelect = false;
 			this.chapterList.Name = "chapterList";
@@ -264,6 +265,7 @@ namespace Calletro.Valleno.DLL.AK_RemoteControl
 			this.subjectList.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(192)), ((System.Byte)(255)), ((System.Byte)(192)));
 			this.subjectList.FullRowSelect = true;
 			this.subjectList.GridLines = true;
+			this.subjectList.HideSelection = false;
 			this.subjectList.Location = new System.Drawing.Point(0, 94);
 			this.subjectList.MultiSelect = false;
 			this.subjectList.Name = "subjectList";
@@ -554,8 +556,25 @@ namespace Calletro.Valleno.DLL.AK_RemoteControl
 			HightLightTheLists(currentSN);
 		}
 
+		/// <summary>
+		/// Selects the chapter whose separator holds currentSN (the last one at or before it), which
+		/// refills the subjects only when the chapter changes, and the subject row of currentSN.
+		/// An SN on a separator, before the first one, or past the last entry (the agent's step to the
+		/// end of the run) marks no subject row.
+		/// </summary>
 		private void HightLightTheLists(int currentSN)
 		{
+			int chapterIndex=-1;
+			for(int i=0;i<mySeparatorDetails.Length;i++)
+				if(mySeparatorDetails[i].SeparatorSN<=currentSN) chapterIndex=i;
+			subjectList.SelectedItems.Clear();
+			if(chapterIndex<0) return;
+			if(!chapterList.Items[chapterIndex].Selected) chapterList.Items[chapterIndex].Selected=true;
+			chapterList.EnsureVisible(chapterIndex);
+			int subjectIndex=currentSN-mySeparatorDetails[chapterIndex].SeparatorSN-1;
+			if(subjectIndex<0 || subjectIndex>=subjectList.Items.Count) return;
+			subjectList.Items[subjectIndex].Selected=true;
+			subjectList.EnsureVisible(subjectIndex);
 		}
 		
 		private void actionButt_Click(object sender, System.EventArgs e)
