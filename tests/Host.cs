@@ -131,6 +131,27 @@ namespace Calletro.Valleno.DLL.Tests
 	}
 
 	/// <summary>
+	/// A fixture whose each test starts with the tour loaded, as a user starts it from the menu.
+	/// </summary>
+	public abstract class TourFixture
+	{
+		internal Host myHost;
+
+		[SetUp]
+		public void StartTour()
+		{
+			myHost = new Host();
+			myHost.StartTour();
+		}
+
+		[TearDown]
+		public void CloseTour()
+		{
+			myHost.Dispose();
+		}
+	}
+
+	/// <summary>
 	/// Closes each message box as it opens, keeping "caption: text" of each.
 	/// </summary>
 	internal class MessageBoxCloser : IDisposable

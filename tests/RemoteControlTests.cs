@@ -12,23 +12,14 @@ namespace Calletro.Valleno.DLL.Tests
 	/// The remote control's menu, buttons, lists and status pictures, with the tour loaded.
 	/// </summary>
 	[TestFixture]
-	public class RemoteControlTests
+	public class RemoteControlTests : TourFixture
 	{
-		private Host myHost;
 		private RemoteControl myRemote;
 
 		[SetUp]
-		public void StartTour()
+		public void FindRemote()
 		{
-			myHost = new Host();
-			myHost.StartTour();
 			myRemote = myHost.Remote;
-		}
-
-		[TearDown]
-		public void CloseTour()
-		{
-			myHost.Dispose();
 		}
 
 		private string Showing()

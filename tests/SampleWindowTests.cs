@@ -8,23 +8,14 @@ namespace Calletro.Valleno.DLL.Tests
 	/// Tasks 3 and 4 of the tour's sample window, used as a user would, with the run paused.
 	/// </summary>
 	[TestFixture]
-	public class SampleWindowTests
+	public class SampleWindowTests : TourFixture
 	{
-		private Host myHost;
 		private SimpleExample mySample;
 
 		[SetUp]
 		public void ShowSample()
 		{
-			myHost = new Host();
-			myHost.StartTour();
 			mySample = myHost.ShowSample();
-		}
-
-		[TearDown]
-		public void CloseTour()
-		{
-			myHost.Dispose();
 		}
 
 		[Test]

@@ -12,24 +12,15 @@ namespace Calletro.Valleno.DLL.Tests
 	/// Its separators stand at SNs 0, 17, 40, 72, 260, 286 and 375 of 379 entries.
 	/// </summary>
 	[TestFixture]
-	public class TourTests
+	public class TourTests : TourFixture
 	{
-		private Host myHost;
 		private ArrayList myEvents;
 
 		[SetUp]
-		public void StartTour()
+		public void ListenToSteps()
 		{
-			myHost = new Host();
-			myHost.StartTour();
 			myEvents = new ArrayList();
 			myHost.Matrix.onEventHappend += new AKMatrix.EventHappend(Matrix_onEventHappend);
-		}
-
-		[TearDown]
-		public void CloseTour()
-		{
-			myHost.Dispose();
 		}
 
 		private void Matrix_onEventHappend(AKMatrix.UserEvent userEvent, int eventSN)
