@@ -35,7 +35,7 @@ namespace AgentObjects
 	{
 		private Hashtable myCharacters = new Hashtable();
 
-		public void Load(string characterID, object loadKey)
+		public void Load(string characterID, string file)
 		{
 			myCharacters[characterID] = new AgentCtlCharacter(characterID);
 		}
