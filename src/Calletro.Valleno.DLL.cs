@@ -385,7 +385,7 @@ namespace Calletro.Valleno.DLL
                 {
                 }
 
-                character.IdleOn = true;
+                if (character != null) character.IdleOn = true;
                 RunAction(currentSN);
                 if (onActionEvent != null)
                     onActionEvent();
@@ -400,7 +400,7 @@ namespace Calletro.Valleno.DLL
                 catch
                 {
                 }
-                character.IdleOn = true;
+                if (character != null) character.IdleOn = true;
                 timer_IAgentCtlRequest_Status.Enabled = false;
                 if (onPauseEvent != null)
                     onPauseEvent(CurrentSN);
@@ -416,7 +416,7 @@ namespace Calletro.Valleno.DLL
                 {
                 }
                 // Only Stop turns idle animations off; Pause keeps them on.
-                character.IdleOn = false;
+                if (character != null) character.IdleOn = false;
                 timer_IAgentCtlRequest_Status.Enabled = false;
                 if (onStopEvent != null)
                     onStopEvent();

@@ -59,6 +59,8 @@ namespace Calletro.Valleno.DLL.Tests
 			}
 			Assert.IsNull(Host.Find(typeof(RemoteControl)));
 			Assert.AreEqual("", myLines.ToString());
+			// The agent was never made; Dispose releases the rest.
+			myMatrix.Dispose();
 		}
 
 		[Test]
@@ -111,6 +113,8 @@ namespace Calletro.Valleno.DLL.Tests
 			catch (NullReferenceException)
 			{
 			}
+			// Nothing was made, and there is nothing to release.
+			myMatrix.Dispose();
 			return Host.Find(typeof(RemoteControl)) == null ? "inert" : "working";
 		}
 	}

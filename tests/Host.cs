@@ -57,7 +57,9 @@ namespace Calletro.Valleno.DLL.Tests
 		/// </summary>
 		internal void StartTour()
 		{
+			RemoteControl myOld = Remote;
 			Remote.ContextMenu.MenuItems[0].PerformClick();
+			Wait(delegate { return myOld.IsDisposed; }, 2000);
 			Remote = (RemoteControl)Find(typeof(RemoteControl));
 		}
 

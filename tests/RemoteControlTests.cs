@@ -112,6 +112,23 @@ namespace Calletro.Valleno.DLL.Tests
 		}
 
 		[Test]
+		public void AChapterWhoseSeparatorIsTheLastEntry_ListsNoSubjects()
+		{
+			ActionDetails.SetStaticVariablesToDefault();
+			AK_ActionsRefactor myRefactor = new AK_ActionsRefactor(new ActionDetails[] {
+				new ActionDetails("First"), new ActionDetails("Hello", true), new ActionDetails("Last") });
+			using (RemoteControl myLast = new RemoteControl())
+			{
+				myLast.SetImportantValues(myRefactor.GetActionDetails, myRefactor.GetSeparatorDetails);
+				myLast.Show();
+				myLast.chapterList.Items[0].Selected = true;
+				Assert.AreEqual(1, myLast.subjectList.Items.Count);
+				myLast.chapterList.Items[1].Selected = true;
+				Assert.AreEqual(0, myLast.subjectList.Items.Count);
+			}
+		}
+
+		[Test]
 		public void Minimize_HidesTheWindow_AndClose_ReleasesAKMatrix()
 		{
 			SimpleExample mySample = myHost.ShowSample();

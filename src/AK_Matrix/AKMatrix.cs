@@ -45,11 +45,12 @@ namespace Calletro.Valleno.DLL.AK_Matrix
                 // objects may already have been finalized.
                 if (disposing)
                 {
-                    this.myRemoteControl.Dispose();
-                    // mySimpleExample is only created when the built-in tour starts, so it can be
-                    // null here.
+                    // myRemoteControl is null when the signature check skipped construction, and
+                    // myAK_Agent until AK_Actions has made it; mySimpleExample is only created when
+                    // the built-in tour starts. Each can be null here.
+                    if (this.myRemoteControl != null) this.myRemoteControl.Dispose();
                     if (this.mySimpleExample != null) this.mySimpleExample.Dispose();
-                    this.myAK_Agent.Dispose();
+                    if (this.myAK_Agent != null) this.myAK_Agent.Dispose();
                 }
             }
             this.disposed = true;

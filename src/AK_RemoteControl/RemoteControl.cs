@@ -723,15 +723,15 @@ namespace Calletro.Valleno.DLL.AK_RemoteControl
 		{
 			selectedSeparatorSN=mySeparatorDetails[startFromSeparatorIndexNumber].SeparatorSN;
 			int startFrom=mySeparatorDetails[startFromSeparatorIndexNumber].SeparatorSN;
-			// A separator that is the last action has no subjects, so the method returns before
-			// the list is touched.
+			subjectList.Items.Clear();
+			// A separator that is the last action has no subjects, so the method returns with the
+			// list left empty.
 			if (startFrom==myActionDetails.Length-1)return;
 			startFrom+=1;
 			int endAt;
 			int tmp1=startFromSeparatorIndexNumber+1;
 			if (tmp1>mySeparatorDetails.Length-1) endAt=myActionDetails.Length-1;
 			else endAt=mySeparatorDetails[tmp1].SeparatorSN-1;
-			subjectList.Items.Clear();
 			for (int i = startFrom; i <= endAt; i++)
 			{
 				ActionType myActionType = myActionDetails[i].GetActionType;
@@ -925,7 +925,9 @@ namespace Calletro.Valleno.DLL.AK_RemoteControl
 
 		private void menuItem1_Click(object sender, System.EventArgs e)
 		{
-			if(onDoAK_MatrixTour!=null)onDoAK_MatrixTour();
+			// The tour handler disposes this window, so it runs once the mouse message that opened
+			// the menu is done with the window's lists.
+			if(onDoAK_MatrixTour!=null)this.BeginInvoke(onDoAK_MatrixTour);
 		}
 
 		private void menuItem2_Click(object sender, System.EventArgs e)
