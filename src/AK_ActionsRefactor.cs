@@ -31,9 +31,9 @@ namespace Calletro.Valleno.DLL
 			{
 				if (myActionDetails[i].GetActionType == ActionType.Separator)
 					mySeparators.Add(new SeparatorDetails(myActionDetails[i].GetSeparator, myActionDetails[i].GetSN));
-				else if (myActionDetails[i].GetActionType == ActionType.Event && FirstEntryFor(myActionDetails[i].GetEventControl, myActionDetails[i].GetEventType, 0) == i)
+				else if (myActionDetails[i].GetActionType == ActionType.Event && FirstEntryFor(myActionDetails[i].GetGoToControl, myActionDetails[i].GetEventType, 0) == i)
 					// One listener for each control and event, however many entries wait for it.
-					new EventListener(this, myActionDetails[i].GetEventControl, myActionDetails[i].GetEventType);
+					new EventListener(this, myActionDetails[i].GetGoToControl, myActionDetails[i].GetEventType);
 			}
 			mySeparatorDetails = (SeparatorDetails[])mySeparators.ToArray(typeof(SeparatorDetails));
 		}
@@ -71,7 +71,7 @@ namespace Calletro.Valleno.DLL
 		private int FirstEntryFor(Control myControl, EventType myEventType, int startFrom)
 		{
 			for (int i = startFrom; i < myActionDetails.Length; i++)
-				if (myActionDetails[i].GetActionType == ActionType.Event && myActionDetails[i].GetEventControl == myControl && myActionDetails[i].GetEventType == myEventType)
+				if (myActionDetails[i].GetActionType == ActionType.Event && myActionDetails[i].GetGoToControl == myControl && myActionDetails[i].GetEventType == myEventType)
 					return i;
 			return -1;
 		}

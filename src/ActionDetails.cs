@@ -115,10 +115,10 @@ namespace Calletro.Valleno.DLL
 		public string GetControlDescription
 		{ get { return myControlDescription; } }
 
+		/// <summary>
+		/// The control of a GoTo entry, or of an Event entry.
+		/// </summary>
 		public Control GetGoToControl
-		{ get { return myControl; } }
-
-		internal Control GetEventControl
 		{ get { return myControl; } }
 
 		public bool GetIsFast
