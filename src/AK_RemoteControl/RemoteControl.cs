@@ -697,8 +697,7 @@ namespace Calletro.Valleno.DLL.AK_RemoteControl
 			if (this.chapterList.SelectedIndices.Count>0)
 			{
 				int selectedItem=chapterList.SelectedIndices[0];
-				int tmp1=selectedItem;
-				FillSubjectsList(tmp1);
+				FillSubjectsList(selectedItem);
 			}
 		}
 
@@ -708,8 +707,8 @@ namespace Calletro.Valleno.DLL.AK_RemoteControl
 			if (this.chapterList.SelectedIndices.Count>0)
 			{
 				int selectedItem=chapterList.SelectedIndices[0];
-				int tmp2=mySeparatorDetails[selectedItem].SeparatorSN;
-				RunAction(tmp2);
+				int runThisSN=mySeparatorDetails[selectedItem].SeparatorSN;
+				RunAction(runThisSN);
 			}
 		}
 
@@ -729,30 +728,30 @@ namespace Calletro.Valleno.DLL.AK_RemoteControl
 			if (startFrom==myActionDetails.Length-1)return;
 			startFrom+=1;
 			int endAt;
-			int tmp1=startFromSeparatorIndexNumber+1;
-			if (tmp1>mySeparatorDetails.Length-1) endAt=myActionDetails.Length-1;
-			else endAt=mySeparatorDetails[tmp1].SeparatorSN-1;
+			int nextSeparatorIndex=startFromSeparatorIndexNumber+1;
+			if (nextSeparatorIndex>mySeparatorDetails.Length-1) endAt=myActionDetails.Length-1;
+			else endAt=mySeparatorDetails[nextSeparatorIndex].SeparatorSN-1;
 			for (int i = startFrom; i <= endAt; i++)
 			{
 				ActionType myActionType = myActionDetails[i].GetActionType;
 				ListViewItem myItem = new ListViewItem();
 				switch (myActionType)
 				{
-					case (ActionType.Message):
+					case ActionType.Message:
 						// The row text is relative to the chapter start, not the action index.
 						// Image indexes 0..3 select the icons in subjectIcon by action type.
 						myItem = new ListViewItem((i - startFrom).ToString(), 0);
 						myItem.SubItems.Add(myActionDetails[i].GetMessage);
 						break;
-					case (ActionType.Animation):
+					case ActionType.Animation:
 						myItem = new ListViewItem((i - startFrom).ToString(), 1);
 						myItem.SubItems.Add("Animation...");
 						break;
-					case (ActionType.GoTo):
+					case ActionType.GoTo:
 						myItem = new ListViewItem((i - startFrom).ToString(), 2);
 						myItem.SubItems.Add("GoTo " + myActionDetails[i].GetControlDescription);
 						break;
-					case (ActionType.Event):
+					case ActionType.Event:
 						myItem = new ListViewItem((i - startFrom).ToString(), 3);
 						myItem.SubItems.Add(string.Format("Waiting '{0}' for {1}.", myActionDetails[i].GetEventType.ToString(), myActionDetails[i].GetControlDescription));
 						break;
@@ -768,8 +767,8 @@ namespace Calletro.Valleno.DLL.AK_RemoteControl
 				int selectedItem=subjectList.SelectedIndices[0];
 				// Turns a subject row back into an action index. Example: separator at 3 and row 2
 				// give action 6.
-				int tmp2=this.selectedSeparatorSN+selectedItem+1;
-				RunAction(tmp2);
+				int runThisSN=this.selectedSeparatorSN+selectedItem+1;
+				RunAction(runThisSN);
 			}
 		}
 
@@ -866,21 +865,21 @@ namespace Calletro.Valleno.DLL.AK_RemoteControl
 					timer_SwitchErrorIcons.Enabled=false;
 					switch (lastIconType)
 					{
-						case (IconType.Action):
+						case IconType.Action:
 							X_Go.Show();
 							X_Ready.Hide();
 							matrixPicture.Hide();
 							XError_1.Hide();
 							XError_2.Hide();
 							break;
-						case (IconType.Ready):
+						case IconType.Ready:
 							X_Go.Hide();
 							X_Ready.Show();
 							matrixPicture.Hide();
 							XError_1.Hide();
 							XError_2.Hide();
 							break;
-						case (IconType.Stop):
+						case IconType.Stop:
 							X_Go.Hide();
 							X_Ready.Hide();
 							matrixPicture.Show();
