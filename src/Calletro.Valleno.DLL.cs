@@ -240,14 +240,14 @@ namespace Calletro.Valleno.DLL
             int intY;
             // Aims at the control's vertical middle, 4 pixels lower when the form has a border.
             if (myForm.FormBorderStyle == FormBorderStyle.None)
-                intY = myY + Convert.ToInt32((myControl.Size.Height / 2));
+                intY = myY + myControl.Size.Height / 2;
             else
-                intY = myY + 4 + Convert.ToInt32((myControl.Size.Height / 2));
+                intY = myY + 4 + myControl.Size.Height / 2;
 
-            // Values outside the short range throw OverflowException, which the outer catch
-            // absorbs, so the character neither moves nor gestures.
-            short shortX = Convert.ToInt16(intX.ToString());
-            short shortY = Convert.ToInt16(intY.ToString());
+            // Values outside the short range throw OverflowException out of GoTo here, before the
+            // try below, so the character neither moves nor gestures.
+            short shortX = Convert.ToInt16(intX);
+            short shortY = Convert.ToInt16(intY);
             try
             {
                 // MoveTo takes speed 0 when isGoFast is set and 1 otherwise.
