@@ -346,16 +346,13 @@ namespace Calletro.Valleno.DLL.AK_Matrix
         /// </summary>
         private void myRemoteControl_onDoAK_MatrixTour()
         {
-            if (this != null)
-            {
-                // The current remote control, sample window and agent are released before
-                // rebuilding, because CallConstructorMethod and AK_Actions create new ones and
-                // would otherwise leave the old windows open.
-                this.myRemoteControl.Dispose();
-                if (this.mySimpleExample != null)
-                    this.mySimpleExample.Dispose();
-                this.myAK_Agent.Dispose();
-            }
+            // The current remote control, sample window and agent are released before
+            // rebuilding, because CallConstructorMethod and AK_Actions create new ones and
+            // would otherwise leave the old windows open.
+            this.myRemoteControl.Dispose();
+            if (this.mySimpleExample != null)
+                this.mySimpleExample.Dispose();
+            this.myAK_Agent.Dispose();
             // This rebuilds the remote control and resets the static ActionDetails state. It must
             // come before the tour array is built, because the array refers to controls on the new
             // remote control.
